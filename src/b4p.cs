@@ -181,11 +181,11 @@ namespace Dbasic {
 				Other = new Other (this);
 				dateFormat = "MM/dd/yyyy";timeFormat = "HH:mm";tdRunning = System.Threading.Thread.CurrentThread;b4pdir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
 				// cPPC starts as "true" and becomes "false" only when the path was a local file
-				// URI and the platform is not Windows CE.
+				// URI ("file:\" on Windows, "file:/" under Mono) and the platform is not Windows CE.
 				cPPC = "true";
-				if (b4pdir.StartsWith(@"file:\"))
+				if (b4pdir.StartsWith("file:" + Path.DirectorySeparatorChar))
 				{
-					b4pdir = b4pdir.Remove(0,6);
+					b4pdir = b4pdir.Remove(0,5).TrimStart('\\');
 					if (System.Environment.OSVersion.Platform != PlatformID.WinCE)
 						cPPC = "false";
 				};
@@ -1232,13 +1232,13 @@ namespace Dbasic {
 		__main_reg.SetStringValue("Software\\Pass\\","Key",encrypted); 
 		
 		// CreateDirectory does nothing when the folder already exists. The folders are named
-		// "Email" and "URL", while var__main_url holds "email" and "url". Windows paths ignore
-		// case, so both spellings reach the same folders.
+		// "email" and "url", as var__main_url holds them, so that they are the same folders where
+		// paths are case-sensitive too.
 		Directory.CreateDirectory(System.IO.Path.Combine(b4pdir,"Groups")); 
 		
-		Directory.CreateDirectory(System.IO.Path.Combine(b4pdir,b4pdir + "\\Groups\\Email")); 
+		Directory.CreateDirectory(System.IO.Path.Combine(b4pdir,b4pdir + "\\Groups\\email")); 
 		
-		Directory.CreateDirectory(System.IO.Path.Combine(b4pdir,b4pdir + "\\Groups\\URL")); 
+		Directory.CreateDirectory(System.IO.Path.Combine(b4pdir,b4pdir + "\\Groups\\url")); 
 		
 		__main_button1.Enabled = Boolean.Parse("true".ToLower(cul)); 
 		
@@ -1808,7 +1808,7 @@ namespace Dbasic {
 		
 		oldPass = var__main_pass; 
 		
-		Other.FileSearch("__main_arizm", (b4pdir + "\\Groups\\Email\\"), "*.txt").ToString(cul);
+		Other.FileSearch("__main_arizm", (b4pdir + "\\Groups\\email\\"), "*.txt").ToString(cul);
 		
 		i = "0"; 
 		
@@ -1856,7 +1856,7 @@ namespace Dbasic {
 		 
 		__main_arizm.Clear();
 		
-		Other.FileSearch("__main_arizm", (b4pdir + "\\Groups\\URL\\"), "*.txt").ToString(cul);
+		Other.FileSearch("__main_arizm", (b4pdir + "\\Groups\\url\\"), "*.txt").ToString(cul);
 		
 		i = "0"; 
 		
