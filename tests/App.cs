@@ -82,6 +82,11 @@ public sealed class App : IDisposable
 		Sync();
 	}
 
+	/// <summary>
+	/// Shuts a window with its close box.
+	/// </summary>
+	public void CloseBox(string form) { On(() => { ((Form)this[form]).Close(); return 0; }); }
+
 	public string Text(string name) { return On(() => this[name].Text); }
 
 	public bool Shown(string name) { return On(() => this[name].Visible); }

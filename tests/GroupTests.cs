@@ -19,6 +19,11 @@ public class GroupTests
 			Assert.False(app.Shown("list"));
 			app.Kind("email");
 			Assert.Equal(new[] { "c" }, app.Items("list"));
+			app.CloseBox("menu2");
+			Assert.False(app.Shown("list"));
+			app.Kind("url");
+			Assert.True(app.Shown("list"));
+			Assert.Equal(new[] { "a", "b" }, app.Items("list"));
 		}
 	}
 
