@@ -895,11 +895,11 @@ namespace Dbasic {
 		if(LCompareEqual(var__main_yes, "0")) {
 		
 		// Text made only of spaces counts as empty. The following duplicate check compares the
-		// login, with spaces removed, against the keys copied into __main_arpro when the panel
-		// opened.
+		// login, with spaces removed and lowercased as records store it, against the keys copied
+		// into __main_arpro when the panel opened.
 		if((__main_textem.Text.Replace(" ", "") == "") || (__main_textpas.Text.Replace(" ", "") == "")) {
 		
-		((int)(MessageBox.Show("Введите данные!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul); }else if(__main_arpro.IndexOf(__main_textem.Text.Replace(" ", "")).ToString(cul) != ((double)- 1).ToString(cul)) {
+		((int)(MessageBox.Show("Введите данные!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul); }else if(__main_arpro.IndexOf(__main_textem.Text.Replace(" ", "").ToLower(cul)).ToString(cul) != ((double)- 1).ToString(cul)) {
 		
 		((int)(MessageBox.Show("Такой email уже есть!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul);
 		 
@@ -1957,10 +1957,10 @@ namespace Dbasic {
 		if(LCompareEqual(var__main_yes, "0")) {
 		
 		// Text made only of spaces counts as empty. The following duplicate check compares the
-		// site name, with spaces removed, against __main_arpro.
+		// site name, with spaces removed and lowercased as records store it, against __main_arpro.
 		if((__main_texts.Text.Replace(" ", "") == "") || (__main_textl.Text.Replace(" ", "") == "") || (__main_textp.Text.Replace(" ", "") == "")) {
 		
-		((int)(MessageBox.Show("Введите данные!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul); }else if(__main_arpro.IndexOf(__main_texts.Text.Replace(" ", "")).ToString(cul) != ((double)- 1).ToString(cul)) {
+		((int)(MessageBox.Show("Введите данные!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul); }else if(__main_arpro.IndexOf(__main_texts.Text.Replace(" ", "").ToLower(cul)).ToString(cul) != ((double)- 1).ToString(cul)) {
 		
 		((int)(MessageBox.Show("Такой сайт уже есть! ","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul);
 		 

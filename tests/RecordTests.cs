@@ -55,6 +55,8 @@ public class RecordTests
 			app.Box();
 			app.AddEmail("a@x", "2");
 			Assert.Equal("Такой email уже есть!", app.Box());
+			app.AddEmail("A@X", "3");
+			Assert.Equal("Такой email уже есть!", app.Box());
 			Assert.Equal("a@x: 1;", App.Group("email", "g", "pw"));
 		}
 		using (App app = InGroup("url"))
@@ -65,6 +67,8 @@ public class RecordTests
 			app.AddSite("s", "l", "p");
 			app.Box();
 			app.AddSite("s", "l2", "p2");
+			Assert.Equal("Такой сайт уже есть! ", app.Box());
+			app.AddSite("S", "l3", "p3");
 			Assert.Equal("Такой сайт уже есть! ", app.Box());
 			Assert.Equal("s: l,p;", App.Group("url", "g", "pw"));
 		}
