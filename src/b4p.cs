@@ -379,10 +379,12 @@ namespace Dbasic {
 		}
 	/// <summary>
 	/// Deletes the whole group file after a Yes answer, then reloads the group list of the current
-	/// kind.
+	/// kind. With no group selected it asks for one instead.
 	/// </summary>
 	private string __main_button20_click() { try { 
-		if(((int)(MessageBox.Show("Вы действительно хотите удалить эти данные?","Удалить данные", MessageBoxButtons.YesNo, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul) == "6") {
+		if((__main_list.SelectedIndex.ToString(cul) == ((double)- 1).ToString(cul))) {
+		
+		((int)(MessageBox.Show("Выберите группу!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul); }else if(((int)(MessageBox.Show("Вы действительно хотите удалить эти данные?","Удалить данные", MessageBoxButtons.YesNo, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul) == "6") {
 		
 		File.Delete(Path.Combine(b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_list.Items[__main_list.SelectedIndex].ToString() + ".txt"));
 		
@@ -1018,9 +1020,14 @@ namespace Dbasic {
 		}
 	/// <summary>
 	/// Renames a group by copying its encrypted line into a file under the new name. The content is
-	/// not decrypted because the password does not change.
+	/// not decrypted because the password does not change. A name that a group of the kind already
+	/// has is refused.
 	/// </summary>
 	private string __main_button26_click() { string line = "", content = ""; try { 
+		if(File.Exists(Path.Combine(b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_textren.Text + ".txt"))) {
+		
+		((int)(MessageBox.Show("Такая группа уже есть!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul); }else{
+		
 		htStreams.Add("_main_a",new CStreamReader(System.IO.Path.Combine( b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_list.Items[__main_list.SelectedIndex].ToString() + ".txt"), System.Text.Encoding.UTF8));
 		 
 		line = ((System.IO.StreamReader) htStreams["_main_a"]).ReadLine(); 
@@ -1032,9 +1039,6 @@ namespace Dbasic {
                             htStreams.Remove("_main_a");
                             System.GC.Collect();
                          }
-		// The old file is read before it is deleted, so its content survives the rename.
-		File.Delete(Path.Combine(b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_list.Items[__main_list.SelectedIndex].ToString() + ".txt"));
-		 
 		htStreams.Add("_main_a",new CStreamWriter(System.IO.Path.Combine( b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_textren.Text + ".txt"), false, System.Text.Encoding.UTF8));
 		 
 		((System.IO.StreamWriter) htStreams["_main_a"]).WriteLine(content);
@@ -1044,6 +1048,10 @@ namespace Dbasic {
                             htStreams.Remove("_main_a");
                             System.GC.Collect();
                          }
+		// The old file is deleted only once the new one is written, so a name that cannot be
+		// written leaves the group as it was.
+		File.Delete(Path.Combine(b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_list.Items[__main_list.SelectedIndex].ToString() + ".txt"));
+		 
 		__main_button25_click();
 		 
 		
@@ -1055,7 +1063,7 @@ namespace Dbasic {
 		if(LCompareEqual(var__main_url, "url")) {
 		
 		__main_button1_click();
-		 }
+		 } }
 		return(""); }
 		catch(Exception e) { ShowError(e, "__main_button26_click"); return(""); }
 		}
@@ -1663,9 +1671,13 @@ namespace Dbasic {
 	/// <summary>
 	/// Creates a group as a file holding one empty line. __main_button5_click shows such a file as
 	/// an empty group, and __main_decry("") returns "", so the first record added starts from empty
-	/// text.
+	/// text. A name that a group of the kind already has is refused, so its file is not emptied.
 	/// </summary>
 	private string __main_button15_click() { try { 
+		if(File.Exists(Path.Combine(b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_textg.Text + ".txt"))) {
+		
+		((int)(MessageBox.Show("Такая группа уже есть!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul); }else{
+		
 		htStreams.Add("_main_a",new CStreamWriter(System.IO.Path.Combine( b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_textg.Text + ".txt"), false, System.Text.Encoding.UTF8));
 		 
 		((System.IO.StreamWriter) htStreams["_main_a"]).WriteLine("");
@@ -1688,7 +1700,7 @@ namespace Dbasic {
 		if(LCompareEqual(var__main_url, "url")) {
 		
 		__main_button1_click();
-		 }
+		 } }
 		return(""); }
 		catch(Exception e) { ShowError(e, "__main_button15_click"); return(""); }
 		}

@@ -44,6 +44,15 @@ public class GroupTests
 			Assert.Equal(new[] { "Работа" }, app.Items("list"));
 			Assert.False(app.Shown("panel3"));
 			Assert.True(app.Enabled("button5"));
+			app.OpenGroup("Работа");
+			app.AddEmail("a@b", "x");
+			app.Box();
+			app.Click("button6");
+			app.Click("button4");
+			app.Type("textg", "Работа");
+			app.Click("button15");
+			Assert.Equal("Такая группа уже есть!", app.Box());
+			Assert.Equal("a@b: x;", App.Group("email", "Работа", "pw"));
 		}
 	}
 
@@ -65,6 +74,17 @@ public class GroupTests
 			app.Click("button26");
 			Assert.Equal(new[] { "new" }, app.Items("list"));
 			Assert.Null(App.Group("email", "old", "pw"));
+			Assert.Equal("a@b: x;", App.Group("email", "new", "pw"));
+			app.CreateGroup("other");
+			app.Select("list", 0);
+			app.Click("button24");
+			app.Type("textren", "other");
+			app.Click("button26");
+			Assert.Equal("Такая группа уже есть!", app.Box());
+			Assert.Equal("", App.Group("email", "other", "pw"));
+			app.Type("textren", "a/b");
+			app.Click("button26");
+			app.Box(System.Windows.Forms.DialogResult.Yes);
 			Assert.Equal("a@b: x;", App.Group("email", "new", "pw"));
 		}
 	}
