@@ -998,9 +998,10 @@ namespace Dbasic {
                          }
 		content = __main_decry(content);
 		 
-		// For an edit, the old record plus its ';' is replaced by the new one inside the decrypted
-		// text. The other records keep their places.
-		encrypted = __main_encry(content.Replace(__main_arsort1[(int)(Double.Parse(found, cul) - 1)].ToString() + ";", __main_textem.Text.ToLower(cul) + ": " + __main_textpas.Text + ";"));
+		// For an edit, ";" + the old record + ";" is replaced by the new one inside the decrypted
+		// text, with a ';' put before it so that the first record matches too. The other records
+		// keep their places, also one that ends with the same text.
+		encrypted = __main_encry((";" + content).Replace(";" + __main_arsort1[(int)(Double.Parse(found, cul) - 1)].ToString() + ";", ";" + __main_textem.Text.ToLower(cul) + ": " + __main_textpas.Text + ";").Substring(1));
 		 
 		htStreams.Add("_main_a",new CStreamWriter(System.IO.Path.Combine( b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_list.Items[__main_list.SelectedIndex].ToString() + ".txt"), false, System.Text.Encoding.UTF8));
 		 
@@ -1166,8 +1167,9 @@ namespace Dbasic {
                          }
 		content = __main_decry(content);
 		 
-		// Replacing with "" drops the record, and the remaining records keep their order.
-		encrypted = __main_encry(content.Replace(__main_arsort1[(int)(Double.Parse(found, cul) - 1)].ToString() + ";", ""));
+		// Replacing ";record;" with ";" drops the record, also when it is first; a record that
+		// ends with the same text is kept, and the remaining records keep their order.
+		encrypted = __main_encry((";" + content).Replace(";" + __main_arsort1[(int)(Double.Parse(found, cul) - 1)].ToString() + ";", ";").Substring(1));
 		 
 		htStreams.Add("_main_a",new CStreamWriter(System.IO.Path.Combine( b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_list.Items[__main_list.SelectedIndex].ToString() + ".txt"), false, System.Text.Encoding.UTF8));
 		 
@@ -1424,7 +1426,7 @@ namespace Dbasic {
                          }
 		content = __main_decry(content);
 		 
-		encrypted = __main_encry(content.Replace(__main_arsort1[(int)(Double.Parse(found, cul) - 1)].ToString() + ";", ""));
+		encrypted = __main_encry((";" + content).Replace(";" + __main_arsort1[(int)(Double.Parse(found, cul) - 1)].ToString() + ";", ";").Substring(1));
 		 
 		htStreams.Add("_main_a",new CStreamWriter(System.IO.Path.Combine( b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_list.Items[__main_list.SelectedIndex].ToString() + ".txt"), false, System.Text.Encoding.UTF8));
 		 
@@ -2065,7 +2067,7 @@ namespace Dbasic {
 		content = __main_decry(content);
 		 
 		// Same in-place replacement as for e-mail records, using the URL layout.
-		encrypted = __main_encry(content.Replace(__main_arsort1[(int)(Double.Parse(found, cul) - 1)].ToString() + ";", __main_texts.Text.ToLower(cul) + ": " + __main_textl.Text + "," + __main_textp.Text + ";"));
+		encrypted = __main_encry((";" + content).Replace(";" + __main_arsort1[(int)(Double.Parse(found, cul) - 1)].ToString() + ";", ";" + __main_texts.Text.ToLower(cul) + ": " + __main_textl.Text + "," + __main_textp.Text + ";").Substring(1));
 		 
 		htStreams.Add("_main_a",new CStreamWriter(System.IO.Path.Combine( b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_list.Items[__main_list.SelectedIndex].ToString() + ".txt"), false, System.Text.Encoding.UTF8));
 		 

@@ -111,6 +111,14 @@ public class RecordTests
 			app.Type("textpas", "3");
 			app.Click("button11");
 			Assert.Equal("a@x: 3;b@x: 2;", App.Group("email", "g", "pw"));
+			app.AddEmail("ab@x", "2");
+			app.Box();
+			app.Select("liste", 2);
+			app.Box();
+			app.Click("button27");
+			app.Type("textpas", "4");
+			app.Click("button11");
+			Assert.Equal("a@x: 3;b@x: 4;ab@x: 2;", App.Group("email", "g", "pw"));
 		}
 		using (App app = InGroup("url"))
 		{
@@ -141,6 +149,13 @@ public class RecordTests
 			Assert.Equal("Вы действительно хотите удалить \"a@x\"?", app.Box(DialogResult.Yes));
 			Assert.Equal(new[] { "b@x" }, app.Items("liste"));
 			Assert.Equal("b@x: 2;", App.Group("email", "g", "pw"));
+			app.AddEmail("ab@x", "2");
+			app.Box();
+			app.Select("liste", 1);
+			app.Box();
+			app.Click("button9");
+			app.Box(DialogResult.Yes);
+			Assert.Equal("ab@x: 2;", App.Group("email", "g", "pw"));
 		}
 	}
 
@@ -185,6 +200,17 @@ public class RecordTests
 			Assert.Empty(app.Items("liste"));
 			Assert.Equal("", App.Group("email", "g", "pw"));
 			Assert.Equal("a@x: 1;", App.Group("email", "h", "pw"));
+			app.AddEmail("b@y", "1");
+			app.Box();
+			app.AddEmail("ab@y", "1");
+			app.Box();
+			app.Select("liste", 1);
+			app.Box();
+			app.Click("button17");
+			app.Select("combo", 0);
+			app.Click("button19");
+			app.Box();
+			Assert.Equal("ab@y: 1;", App.Group("email", "g", "pw"));
 		}
 	}
 }
