@@ -767,7 +767,7 @@ namespace Dbasic {
 		
 		entry = __main_arsort1[(int) Double.Parse(i, cul)].ToString();
 		 
-		colon = entry.IndexOf(":", 0).ToString(cul);
+		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
 		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
@@ -786,7 +786,7 @@ namespace Dbasic {
 		
 		entry = __main_arsort1[(int)(Double.Parse(found, cul) - 1)].ToString();
 		 
-		colon = entry.IndexOf(":", 0).ToString(cul);
+		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
 		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
@@ -819,15 +819,15 @@ namespace Dbasic {
 		
 		entry = __main_arsort1[(int)(Double.Parse(found, cul) - 1)].ToString();
 		 
-		colon = entry.IndexOf(":", 0).ToString(cul);
+		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
 		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
 		secretPart = entry.Remove(0, (int)(Double.Parse(colon, cul) + 2));
 		 
 		// URL records hold "login,password" after the key. [0] is the text before the first ','
-		// and [1] is the text up to the next one.
-		var__main_em = secretPart.Split(",".ToCharArray());
+		// and [1] is all the rest, so a password may hold ','.
+		var__main_em = secretPart.Split(",".ToCharArray(), 2);
 		 
 		__main_panel2.Visible = Boolean.Parse("true".ToLower(cul)); 
 		
@@ -927,7 +927,7 @@ namespace Dbasic {
 		content = __main_decry(content);
 		 
 		// Record layout for e-mail groups is the lowercased login, ": ", the password, then ";".
-		// For example, "User@Mail" and "pw" give "user@mail: pw;". The first ':' ends the key and
+		// For example, "User@Mail" and "pw" give "user@mail: pw;". The first ": " ends the key and
 		// ';' ends the record, which is how __main_button5_click splits them back.
 		encrypted = __main_encry(content + __main_textem.Text.ToLower(cul) + ": " + __main_textpas.Text + ";");
 		
@@ -971,7 +971,7 @@ namespace Dbasic {
 		
 		entry = __main_arsort1[(int) Double.Parse(i, cul)].ToString();
 		 
-		colon = entry.IndexOf(":", 0).ToString(cul);
+		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
 		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
@@ -1140,7 +1140,7 @@ namespace Dbasic {
 		
 		entry = __main_arsort1[(int) Double.Parse(i, cul)].ToString();
 		 
-		colon = entry.IndexOf(":", 0).ToString(cul);
+		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
 		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
@@ -1393,7 +1393,7 @@ namespace Dbasic {
 		
 		entry = __main_arsort1[(int) Double.Parse(i, cul)].ToString();
 		 
-		colon = entry.IndexOf(":", 0).ToString(cul);
+		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
 		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
@@ -1586,11 +1586,12 @@ namespace Dbasic {
 		
 		while (pos <= upper) {
 		
-		// The key shown in the list is the text before the first ':'. For "site: me,pw" the colon
-		// is at index 4, so 12 - 4 = 8 characters are removed from index 4, leaving "site".
+		// The key shown in the list is the text before the first ": ", so "http://s" keeps its ':'.
+		// For "site: me,pw" the colon is at index 4, so 12 - 4 = 8 characters are removed from index
+		// 4, leaving "site".
 		entry = __main_arsort1[(int) Double.Parse(i, cul)].ToString();
 		 
-		colon = entry.IndexOf(":", 0).ToString(cul);
+		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
 		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
@@ -1728,7 +1729,7 @@ namespace Dbasic {
 		
 		entry = __main_arsort1[(int) Double.Parse(i, cul)].ToString();
 		 
-		colon = entry.IndexOf(":", 0).ToString(cul);
+		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
 		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
@@ -1747,7 +1748,7 @@ namespace Dbasic {
 		
 		entry = __main_arsort1[(int)(Double.Parse(found, cul) - 1)].ToString();
 		 
-		colon = entry.IndexOf(":", 0).ToString(cul);
+		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
 		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
@@ -1760,13 +1761,13 @@ namespace Dbasic {
 		
 		entry = __main_arsort1[(int)(Double.Parse(found, cul) - 1)].ToString();
 		 
-		colon = entry.IndexOf(":", 0).ToString(cul);
+		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
 		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
 		secretPart = entry.Remove(0, (int)(Double.Parse(colon, cul) + 2));
 		 
-		var__main_em = secretPart.Split(",".ToCharArray());
+		var__main_em = secretPart.Split(",".ToCharArray(), 2);
 		 
 		((int)(MessageBox.Show(("Сайт: " + __main_liste.Items[__main_liste.SelectedIndex].ToString() + "\r\nЛогин: " + ((String[]) var__main_em)[0] + "\r\nПароль: " + ((String[]) var__main_em)[1]),"", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul); 
 		 }
@@ -2039,7 +2040,7 @@ namespace Dbasic {
 		
 		entry = __main_arsort1[(int) Double.Parse(i, cul)].ToString();
 		 
-		colon = entry.IndexOf(":", 0).ToString(cul);
+		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
 		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 

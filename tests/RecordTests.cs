@@ -90,6 +90,11 @@ public class RecordTests
 			app.Box();
 			app.Select("liste", 0);
 			Assert.Equal("Сайт: s\r\nЛогин: l\r\nПароль: p", app.Box());
+			app.AddSite("http://t", "m", "p,q");
+			app.Box();
+			Assert.Equal(new[] { "http://t", "s" }, app.Items("liste"));
+			app.Select("liste", 0);
+			Assert.Equal("Сайт: http://t\r\nЛогин: m\r\nПароль: p,q", app.Box());
 		}
 	}
 
@@ -128,9 +133,13 @@ public class RecordTests
 			app.Box();
 			app.Click("button27");
 			Assert.Equal("l", app.Text("textl"));
-			app.Type("textp", "q");
+			app.Type("textp", "q,r");
 			app.Click("button14");
-			Assert.Equal("s: l,q;", App.Group("url", "g", "pw"));
+			Assert.Equal("s: l,q,r;", App.Group("url", "g", "pw"));
+			app.Select("liste", 0);
+			app.Box();
+			app.Click("button27");
+			Assert.Equal("q,r", app.Text("textp"));
 		}
 	}
 
