@@ -325,21 +325,21 @@ namespace Dbasic {
 		
 		((int)(MessageBox.Show("Выберите элемент который хотите переместить!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul); }else{
 		
-		__main_panel4.Visible = Boolean.Parse("true".ToLower(cul)); 
+		__main_panel4.Visible = true; 
 		
-		__main_button6.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button6.Enabled = false; 
 		
-		__main_button8.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button8.Enabled = false; 
 		
-		__main_button9.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button9.Enabled = false; 
 		
-		__main_button12.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button12.Enabled = false; 
 		
-		__main_button27.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button27.Enabled = false; 
 		
-		__main_button17.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button17.Enabled = false; 
 		
-		__main_liste.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_liste.Enabled = false; 
 		
 		__main_combo.Items.Clear();
 		 
@@ -474,13 +474,13 @@ namespace Dbasic {
 		
 		// The menu buttons stay disabled until a correct master password is entered in
 		// __main_button22_click. Until then, button23 on the login panel is the only exit.
-		__main_button1.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button1.Enabled = false; 
 		
-		__main_button2.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button2.Enabled = false; 
 		
-		__main_button3.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button3.Enabled = false; 
 		
-		__main_button21.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button21.Enabled = false; 
 		
 		__main_textgl.Focus(); 
 		
@@ -533,17 +533,17 @@ namespace Dbasic {
 	private string __main_button25_click() { try { 
 		__main_textren.Text = ""; 
 		
-		__main_panel6.Visible = Boolean.Parse("false".ToLower(cul)); 
+		__main_panel6.Visible = false; 
 		
-		__main_button4.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button4.Enabled = true; 
 		
-		__main_button5.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button5.Enabled = true; 
 		
-		__main_button7.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button7.Enabled = true; 
 		
-		__main_list.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_list.Enabled = true; 
 		
-		__main_button24.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button24.Enabled = true; 
 		
 		return(""); }
 		catch(Exception e) { ShowError(e, "__main_button25_click"); return(""); }
@@ -633,21 +633,21 @@ namespace Dbasic {
 		
 		__main_textpas.Text = ""; 
 		
-		__main_panel1.Visible = Boolean.Parse("true".ToLower(cul)); 
+		__main_panel1.Visible = true; 
 		
-		__main_button6.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button6.Enabled = false; 
 		
-		__main_button8.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button8.Enabled = false; 
 		
-		__main_button9.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button9.Enabled = false; 
 		
-		__main_button12.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button12.Enabled = false; 
 		
-		__main_button27.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button27.Enabled = false; 
 		
-		__main_button17.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button17.Enabled = false; 
 		
-		__main_liste.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_liste.Enabled = false; 
 		
 		__main_textem.Focus(); }
 		 
@@ -660,21 +660,21 @@ namespace Dbasic {
 		
 		__main_textp.Text = ""; 
 		
-		__main_panel2.Visible = Boolean.Parse("true".ToLower(cul)); 
+		__main_panel2.Visible = true; 
 		
-		__main_button6.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button6.Enabled = false; 
 		
-		__main_button8.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button8.Enabled = false; 
 		
-		__main_button9.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button9.Enabled = false; 
 		
-		__main_button12.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button12.Enabled = false; 
 		
-		__main_button27.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button27.Enabled = false; 
 		
-		__main_button17.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button17.Enabled = false; 
 		
-		__main_liste.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_liste.Enabled = false; 
 		
 		__main_texts.Focus(); }
 		 
@@ -722,17 +722,17 @@ namespace Dbasic {
 	/// them.
 	/// </summary>
 	private string __main_button24_click() { try { 
-		__main_panel6.Visible = Boolean.Parse("true".ToLower(cul)); 
+		__main_panel6.Visible = true; 
 		
-		__main_button4.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button4.Enabled = false; 
 		
-		__main_button5.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button5.Enabled = false; 
 		
-		__main_button7.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button7.Enabled = false; 
 		
-		__main_list.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_list.Enabled = false; 
 		
-		__main_button24.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button24.Enabled = false; 
 		
 		return(""); }
 		catch(Exception e) { ShowError(e, "__main_button24_click"); return(""); }
@@ -794,21 +794,21 @@ namespace Dbasic {
 		// characters are removed, leaving "x".
 		secretPart = entry.Remove(0, (int)(Double.Parse(colon, cul) + 2));
 		 
-		__main_panel1.Visible = Boolean.Parse("true".ToLower(cul)); 
+		__main_panel1.Visible = true; 
 		
-		__main_button6.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button6.Enabled = false; 
 		
-		__main_button8.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button8.Enabled = false; 
 		
-		__main_button9.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button9.Enabled = false; 
 		
-		__main_button12.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button12.Enabled = false; 
 		
-		__main_button27.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button27.Enabled = false; 
 		
-		__main_button17.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button17.Enabled = false; 
 		
-		__main_liste.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_liste.Enabled = false; 
 		
 		__main_textem.Text = __main_liste.Items[__main_liste.SelectedIndex].ToString();
 		 
@@ -829,21 +829,21 @@ namespace Dbasic {
 		// and [1] is all the rest, so a password may hold ','.
 		var__main_em = secretPart.Split(",".ToCharArray(), 2);
 		 
-		__main_panel2.Visible = Boolean.Parse("true".ToLower(cul)); 
+		__main_panel2.Visible = true; 
 		
-		__main_button6.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button6.Enabled = false; 
 		
-		__main_button8.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button8.Enabled = false; 
 		
-		__main_button9.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button9.Enabled = false; 
 		
-		__main_button12.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button12.Enabled = false; 
 		
-		__main_button27.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button27.Enabled = false; 
 		
-		__main_button17.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button17.Enabled = false; 
 		
-		__main_liste.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_liste.Enabled = false; 
 		
 		__main_texts.Text = __main_liste.Items[__main_liste.SelectedIndex].ToString();
 		 
@@ -859,21 +859,21 @@ namespace Dbasic {
 	/// called after a successful move.
 	/// </summary>
 	private string __main_button18_click() { try { 
-		__main_button6.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button6.Enabled = true; 
 		
-		__main_button8.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button8.Enabled = true; 
 		
-		__main_button9.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button9.Enabled = true; 
 		
-		__main_button12.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button12.Enabled = true; 
 		
-		__main_button27.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button27.Enabled = true; 
 		
-		__main_button17.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button17.Enabled = true; 
 		
-		__main_liste.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_liste.Enabled = true; 
 		
-		__main_panel4.Visible = Boolean.Parse("false".ToLower(cul)); 
+		__main_panel4.Visible = false; 
 		
 		return(""); }
 		catch(Exception e) { ShowError(e, "__main_button18_click"); return(""); }
@@ -1079,15 +1079,15 @@ namespace Dbasic {
 	/// restores them.
 	/// </summary>
 	private string __main_button4_click() { try { 
-		__main_panel3.Visible = Boolean.Parse("true".ToLower(cul)); 
+		__main_panel3.Visible = true; 
 		
-		__main_button4.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button4.Enabled = false; 
 		
-		__main_button5.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button5.Enabled = false; 
 		
-		__main_button7.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_button7.Enabled = false; 
 		
-		__main_list.Enabled = Boolean.Parse("false".ToLower(cul)); 
+		__main_list.Enabled = false; 
 		
 		return(""); }
 		catch(Exception e) { ShowError(e, "__main_button4_click"); return(""); }
@@ -1098,15 +1098,15 @@ namespace Dbasic {
 	private string __main_button16_click() { try { 
 		__main_textg.Text = ""; 
 		
-		__main_panel3.Visible = Boolean.Parse("false".ToLower(cul)); 
+		__main_panel3.Visible = false; 
 		
-		__main_button4.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button4.Enabled = true; 
 		
-		__main_button5.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button5.Enabled = true; 
 		
-		__main_button7.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button7.Enabled = true; 
 		
-		__main_list.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_list.Enabled = true; 
 		
 		return(""); }
 		catch(Exception e) { ShowError(e, "__main_button16_click"); return(""); }
@@ -1250,15 +1250,15 @@ namespace Dbasic {
 		
 		Directory.CreateDirectory(System.IO.Path.Combine(b4pdir,b4pdir + "\\Groups\\url")); 
 		
-		__main_button1.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button1.Enabled = true; 
 		
-		__main_button2.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button2.Enabled = true; 
 		
-		__main_button3.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button3.Enabled = true; 
 		
-		__main_button21.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button21.Enabled = true; 
 		
-		__main_panel5.Visible = Boolean.Parse("false".ToLower(cul)); 
+		__main_panel5.Visible = false; 
 		
 		} else {
 		// Same encryption as at first run. A different typed password yields different hex, and
@@ -1268,15 +1268,15 @@ namespace Dbasic {
 		
 		if(LCompareEqual(encrypted, Other.GetStringFromObject(__main_reg.GetValue("Software\\Pass\\","Key")))) {
 		
-		__main_button1.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button1.Enabled = true; 
 		
-		__main_button2.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button2.Enabled = true; 
 		
-		__main_button3.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button3.Enabled = true; 
 		
-		__main_button21.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button21.Enabled = true; 
 		
-		__main_panel5.Visible = Boolean.Parse("false".ToLower(cul)); }else{
+		__main_panel5.Visible = false; }else{
 		
 		// The counter is kept as a decimal string and parsed with cul. It is shared with the
 		// password change in __main_button29_click, so failures in either place count toward the
@@ -1364,9 +1364,9 @@ namespace Dbasic {
 	/// Swaps the login panel for the password-change panel.
 	/// </summary>
 	private string __main_button28_click() { try { 
-		__main_panel5.Visible = Boolean.Parse("false".ToLower(cul)); 
+		__main_panel5.Visible = false; 
 		
-		__main_panel7.Visible = Boolean.Parse("true".ToLower(cul)); 
+		__main_panel7.Visible = true; 
 		
 		return(""); }
 		catch(Exception e) { ShowError(e, "__main_button28_click"); return(""); }
@@ -1612,21 +1612,21 @@ namespace Dbasic {
 	/// saving.
 	/// </summary>
 	private string __main_button10_click() { try { 
-		__main_button6.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button6.Enabled = true; 
 		
-		__main_button8.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button8.Enabled = true; 
 		
-		__main_button9.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button9.Enabled = true; 
 		
-		__main_button12.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button12.Enabled = true; 
 		
-		__main_button27.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button27.Enabled = true; 
 		
-		__main_button17.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button17.Enabled = true; 
 		
-		__main_liste.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_liste.Enabled = true; 
 		
-		__main_panel1.Visible = Boolean.Parse("false".ToLower(cul)); 
+		__main_panel1.Visible = false; 
 		
 		return(""); }
 		catch(Exception e) { ShowError(e, "__main_button10_click"); return(""); }
@@ -1636,21 +1636,21 @@ namespace Dbasic {
 	/// saving.
 	/// </summary>
 	private string __main_button13_click() { try { 
-		__main_button6.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button6.Enabled = true; 
 		
-		__main_button8.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button8.Enabled = true; 
 		
-		__main_button9.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button9.Enabled = true; 
 		
-		__main_button12.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button12.Enabled = true; 
 		
-		__main_button27.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button27.Enabled = true; 
 		
-		__main_button17.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_button17.Enabled = true; 
 		
-		__main_liste.Enabled = Boolean.Parse("true".ToLower(cul)); 
+		__main_liste.Enabled = true; 
 		
-		__main_panel2.Visible = Boolean.Parse("false".ToLower(cul)); 
+		__main_panel2.Visible = false; 
 		
 		return(""); }
 		catch(Exception e) { ShowError(e, "__main_button13_click"); return(""); }
@@ -1664,9 +1664,9 @@ namespace Dbasic {
 		
 		__main_textpar2.Text = ""; 
 		
-		__main_panel5.Visible = Boolean.Parse("true".ToLower(cul)); 
+		__main_panel5.Visible = true; 
 		
-		__main_panel7.Visible = Boolean.Parse("false".ToLower(cul)); 
+		__main_panel7.Visible = false; 
 		
 		return(""); }
 		catch(Exception e) { ShowError(e, "__main_button30_click"); return(""); }
