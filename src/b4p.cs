@@ -321,9 +321,9 @@ namespace Dbasic {
 	/// controls on the form stay disabled until __main_button18_click restores them.
 	/// </summary>
 	private string __main_button17_click() { string i = ""; double upper, pos; try { 
-		if((__main_liste.SelectedIndex.ToString(cul) == ((double)- 1).ToString(cul))) {
+		if(__main_liste.SelectedIndex == -1) {
 		
-		((int)(MessageBox.Show("Выберите элемент который хотите переместить!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul); }else{
+		MessageBox.Show("Выберите элемент который хотите переместить!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1); }else{
 		
 		__main_panel4.Visible = true; 
 		
@@ -382,9 +382,9 @@ namespace Dbasic {
 	/// kind. With no group selected it asks for one instead.
 	/// </summary>
 	private string __main_button20_click() { try { 
-		if((__main_list.SelectedIndex.ToString(cul) == ((double)- 1).ToString(cul))) {
+		if(__main_list.SelectedIndex == -1) {
 		
-		((int)(MessageBox.Show("Выберите группу!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul); }else if(((int)(MessageBox.Show("Вы действительно хотите удалить эти данные?","Удалить данные", MessageBoxButtons.YesNo, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul) == "6") {
+		MessageBox.Show("Выберите группу!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1); }else if(MessageBox.Show("Вы действительно хотите удалить эти данные?","Удалить данные", MessageBoxButtons.YesNo, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
 		
 		File.Delete(Path.Combine(b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_list.Items[__main_list.SelectedIndex].ToString() + ".txt"));
 		
@@ -742,9 +742,9 @@ namespace Dbasic {
 	/// the OK handlers replace the record instead of appending a new one.
 	/// </summary>
 	private string __main_button27_click() { string found = "", counter = "", i = "", entry = "", colon = "", rest = "", key = "", secretPart = ""; double upper, pos; try { 
-		if((__main_liste.SelectedIndex.ToString(cul) == ((double)- 1).ToString(cul))) {
+		if(__main_liste.SelectedIndex == -1) {
 		
-		((int)(MessageBox.Show("Выберите элемент который хотите изменить!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul); }else{
+		MessageBox.Show("Выберите элемент который хотите изменить!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1); }else{
 		
 		found = "0"; 
 		 
@@ -901,9 +901,9 @@ namespace Dbasic {
 		// into __main_arpro when the panel opened.
 		if((__main_textem.Text.Replace(" ", "") == "") || (__main_textpas.Text.Replace(" ", "") == "")) {
 		
-		((int)(MessageBox.Show("Введите данные!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul); }else if(__main_arpro.IndexOf(__main_textem.Text.Replace(" ", "").ToLower(cul)).ToString(cul) != ((double)- 1).ToString(cul)) {
+		MessageBox.Show("Введите данные!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1); }else if(__main_arpro.IndexOf(__main_textem.Text.Replace(" ", "").ToLower(cul)) != -1) {
 		
-		((int)(MessageBox.Show("Такой email уже есть!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul);
+		MessageBox.Show("Такой email уже есть!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 		 
 		__main_textem.Text = ""; 
 		
@@ -952,7 +952,7 @@ namespace Dbasic {
 		 
 		__main_button5_click();
 		 
-		((int)(MessageBox.Show("Email успешно добавлен!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul); }
+		MessageBox.Show("Email успешно добавлен!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1); }
 		 }else{
 		
 		found = "0"; 
@@ -1027,7 +1027,7 @@ namespace Dbasic {
 	private string __main_button26_click() { string line = "", content = ""; try { 
 		if(File.Exists(Path.Combine(b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_textren.Text + ".txt"))) {
 		
-		((int)(MessageBox.Show("Такая группа уже есть!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul); }else{
+		MessageBox.Show("Такая группа уже есть!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1); }else{
 		
 		htStreams.Add("_main_a",new CStreamReader(System.IO.Path.Combine( b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_list.Items[__main_list.SelectedIndex].ToString() + ".txt"), System.Text.Encoding.UTF8));
 		 
@@ -1069,7 +1069,7 @@ namespace Dbasic {
 		catch(Exception e) { ShowError(e, "__main_button26_click"); return(""); }
 		}
 	private string __main_button21_click() { try { 
-		((int)(MessageBox.Show("Версия 1.0\r\nАвтор: Петров Олег\r\nВсе права, кроме прав на изображение, пренадлежат автору© 2010-2011\r\n\r\nhttp://author.example/","О программе", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul);
+		MessageBox.Show("Версия 1.0\r\nАвтор: Петров Олег\r\nВсе права, кроме прав на изображение, пренадлежат автору© 2010-2011\r\n\r\nhttp://author.example/","О программе", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 		 
 		return(""); }
 		catch(Exception e) { ShowError(e, "__main_button21_click"); return(""); }
@@ -1116,13 +1116,11 @@ namespace Dbasic {
 	/// decrypted text, the rest is encrypted and written back, and the list is reloaded.
 	/// </summary>
 	private string __main_button9_click() { string found = "", counter = "", i = "", entry = "", colon = "", rest = "", key = "", line = "", content = "", encrypted = ""; double upper, pos; try { 
-		if((__main_liste.SelectedIndex.ToString(cul) == ((double)- 1).ToString(cul))) {
+		if(__main_liste.SelectedIndex == -1) {
 		
-		((int)(MessageBox.Show("Выберите элемент который хотите удалить!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul); }else{
+		MessageBox.Show("Выберите элемент который хотите удалить!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1); }else{
 		
-		// DialogResult.Yes has the numeric value 6, so this string comparison tests for the Yes
-		// answer.
-		if(((int)(MessageBox.Show(("Вы действительно хотите удалить " + (char) 34 + __main_liste.Items[__main_liste.SelectedIndex].ToString() + (char) 34 + "?"),"Удалить данные", MessageBoxButtons.YesNo, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul) == "6") {
+		if(MessageBox.Show(("Вы действительно хотите удалить \"" + __main_liste.Items[__main_liste.SelectedIndex].ToString() + "\"?"),"Удалить данные", MessageBoxButtons.YesNo, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
 		
 		found = "0"; 
 		
@@ -1199,7 +1197,7 @@ namespace Dbasic {
 	private string __main_button22_click() { string i = "", name = "", encrypted = ""; double upper, pos; try { 
 		if(__main_textgl.Text.Replace(" ", "") == "") {
 		
-		((int)(MessageBox.Show("Введите все данные!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul); }else{
+		MessageBox.Show("Введите все данные!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1); }else{
 		
 		// The typed text becomes the session password. Every later __main_encry and __main_decry
 		// call uses it as the key until the password change replaces it.
@@ -1287,7 +1285,7 @@ namespace Dbasic {
 		// below reports 3 - 1 = 2 remaining attempts.
 		if(LCompareEqual(var__main_kl, "3")) {
 		
-		((int)(MessageBox.Show("Пароль не верный!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul);
+		MessageBox.Show("Пароль не верный!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 		 
 		if ((mainForm != null)) {
 		
@@ -1301,7 +1299,7 @@ namespace Dbasic {
 		
 		__main_textgl.Focus(); 
 		
-		((int)(MessageBox.Show(("Пароль не верный! У вас осталось " + (((double)3) - (double) Double.Parse(var__main_kl, cul)).ToString(cul)) + " попытки.","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul);
+		MessageBox.Show(("Пароль не верный! У вас осталось " + (((double)3) - (double) Double.Parse(var__main_kl, cul)).ToString(cul)) + " попытки.","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 		 
 		
 		if(LCompareEqual(var__main_kl, "3")) {
@@ -1409,9 +1407,9 @@ namespace Dbasic {
 		 
 		
 		// With no target group chosen, nothing is written.
-		if(__main_combo.SelectedIndex.ToString(cul) == ((double)- 1).ToString(cul)) {
+		if(__main_combo.SelectedIndex == -1) {
 		
-		((int)(MessageBox.Show("Выберите группу!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul); }else{
+		MessageBox.Show("Выберите группу!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1); }else{
 		
 		htStreams.Add("_main_a",new CStreamReader(System.IO.Path.Combine( b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_list.Items[__main_list.SelectedIndex].ToString() + ".txt"), System.Text.Encoding.UTF8));
 		 
@@ -1471,7 +1469,7 @@ namespace Dbasic {
 		 
 		__main_button5_click();
 		 
-		((int)(MessageBox.Show("Данные успешно перемещены!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul); }
+		MessageBox.Show("Данные успешно перемещены!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1); }
 		 
 		return(""); }
 		catch(Exception e) { ShowError(e, "__main_button19_click"); return(""); }
@@ -1527,9 +1525,9 @@ namespace Dbasic {
 	/// position to a record relies on this shared order.
 	/// </summary>
 	private string __main_button5_click() { string i = "", entry = "", colon = "", rest = "", line = "", content = "", item = ""; double upper, pos; try { 
-		if((__main_list.SelectedIndex.ToString(cul) == ((double)- 1).ToString(cul))) {
+		if(__main_list.SelectedIndex == -1) {
 		
-		((int)(MessageBox.Show("Выберите группу!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul); }else{
+		MessageBox.Show("Выберите группу!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1); }else{
 		
 		__main_arsort1.Clear(); 
 		
@@ -1679,7 +1677,7 @@ namespace Dbasic {
 	private string __main_button15_click() { try { 
 		if(File.Exists(Path.Combine(b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_textg.Text + ".txt"))) {
 		
-		((int)(MessageBox.Show("Такая группа уже есть!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul); }else{
+		MessageBox.Show("Такая группа уже есть!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1); }else{
 		
 		htStreams.Add("_main_a",new CStreamWriter(System.IO.Path.Combine( b4pdir,b4pdir + "\\Groups\\" + var__main_url + "\\" + __main_textg.Text + ".txt"), false, System.Text.Encoding.UTF8));
 		 
@@ -1690,7 +1688,7 @@ namespace Dbasic {
                             htStreams.Remove("_main_a");
                             System.GC.Collect();
                          }
-		((int)(MessageBox.Show("Группа успешно создана!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul);
+		MessageBox.Show("Группа успешно создана!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 		 
 		__main_button16_click();
 		 
@@ -1754,7 +1752,7 @@ namespace Dbasic {
 		 
 		secretPart = entry.Remove(0, (int)(Double.Parse(colon, cul) + 2));
 		 
-		((int)(MessageBox.Show(("Email: " + __main_liste.Items[__main_liste.SelectedIndex].ToString() + "\r\nПароль: " + secretPart),"", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul); }
+		MessageBox.Show(("Email: " + __main_liste.Items[__main_liste.SelectedIndex].ToString() + "\r\nПароль: " + secretPart),"", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1); }
 		 
 		
 		if(LCompareEqual(var__main_url, "url")) {
@@ -1769,7 +1767,7 @@ namespace Dbasic {
 		 
 		var__main_em = secretPart.Split(",".ToCharArray(), 2);
 		 
-		((int)(MessageBox.Show(("Сайт: " + __main_liste.Items[__main_liste.SelectedIndex].ToString() + "\r\nЛогин: " + ((String[]) var__main_em)[0] + "\r\nПароль: " + ((String[]) var__main_em)[1]),"", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul); 
+		MessageBox.Show(("Сайт: " + __main_liste.Items[__main_liste.SelectedIndex].ToString() + "\r\nЛогин: " + ((String[]) var__main_em)[0] + "\r\nПароль: " + ((String[]) var__main_em)[1]),"", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1); 
 		 }
 		return(""); }
 		catch(Exception e) { ShowError(e, "__main_liste_selectionchanged"); return(""); }
@@ -1782,7 +1780,7 @@ namespace Dbasic {
 	private string __main_button29_click() { string i = "", name = "", line = "", content = "", encrypted = "", oldPass = ""; double upper, pos; try { 
 		if(__main_textpar1.Text.Replace(" ", "") == "" || __main_textpar2.Text.Replace(" ", "") == "") {
 		
-		((int)(MessageBox.Show("Введите все данные!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul); }else{
+		MessageBox.Show("Введите все данные!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1); }else{
 		
 		var__main_pass = __main_textpar1.Text;
 		
@@ -1808,7 +1806,7 @@ namespace Dbasic {
 		// returns.
 		if((__main_arreg.IndexOf("Pass") == -1)) {
 		
-		((int)(MessageBox.Show("Вы еще не создали пароль!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul);
+		MessageBox.Show("Вы еще не создали пароль!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 		
 		__main_button30_click();
 		
@@ -1922,7 +1920,7 @@ namespace Dbasic {
 		 
 		__main_reg.SetStringValue("Software\\Pass\\","Key",encrypted);
 		
-		((int)(MessageBox.Show("Пароль успешно изменен!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul);
+		MessageBox.Show("Пароль успешно изменен!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 		
 		__main_button30_click(); }else{
 		
@@ -1932,7 +1930,7 @@ namespace Dbasic {
 		
 		if(LCompareEqual(var__main_kl, "3")) {
 		
-		((int)(MessageBox.Show("Пароль не верный!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul);
+		MessageBox.Show("Пароль не верный!","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 		 
 		if ((mainForm != null)) {
 		
@@ -1948,7 +1946,7 @@ namespace Dbasic {
 		
 		__main_textpar1.Focus(); 
 		
-		((int)(MessageBox.Show(("Пароль не верный! У вас осталось " + (((double)3) - (double) Double.Parse(var__main_kl, cul)).ToString(cul)) + " попытки.","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1))).ToString(cul);
+		MessageBox.Show(("Пароль не верный! У вас осталось " + (((double)3) - (double) Double.Parse(var__main_kl, cul)).ToString(cul)) + " попытки.","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 		 
 		
 		if(LCompareEqual(var__main_kl, "3")) {
@@ -1975,9 +1973,9 @@ namespace Dbasic {
 		// site name, with spaces removed and lowercased as records store it, against __main_arpro.
 		if((__main_texts.Text.Replace(" ", "") == "") || (__main_textl.Text.Replace(" ", "") == "") || (__main_textp.Text.Replace(" ", "") == "")) {
 		
-		((int)(MessageBox.Show("Введите данные!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul); }else if(__main_arpro.IndexOf(__main_texts.Text.Replace(" ", "").ToLower(cul)).ToString(cul) != ((double)- 1).ToString(cul)) {
+		MessageBox.Show("Введите данные!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1); }else if(__main_arpro.IndexOf(__main_texts.Text.Replace(" ", "").ToLower(cul)) != -1) {
 		
-		((int)(MessageBox.Show("Такой сайт уже есть! ","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul);
+		MessageBox.Show("Такой сайт уже есть! ","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 		 
 		__main_texts.Text = ""; 
 		
@@ -2021,7 +2019,7 @@ namespace Dbasic {
 		 
 		__main_button5_click();
 		 
-		((int)(MessageBox.Show("Сайт успешно добавлен!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul); }
+		MessageBox.Show("Сайт успешно добавлен!","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1); }
 		 }else{
 		
 		found = "0"; 
