@@ -345,7 +345,7 @@ namespace Dbasic {
 		 
 		i = "0"; 
 		
-		upper = (double) __main_list.Items.Count - 1; 
+		upper = __main_list.Items.Count - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -615,7 +615,7 @@ namespace Dbasic {
 		 
 		i = "0"; 
 		
-		upper = (double) __main_liste.Items.Count - 1; 
+		upper = __main_liste.Items.Count - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -693,7 +693,7 @@ namespace Dbasic {
 		
 		i = "0"; 
 		
-		upper = (double) __main_liste.Items.Count - 1; 
+		upper = __main_liste.Items.Count - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -754,7 +754,7 @@ namespace Dbasic {
 		
 		i = "0"; 
 		
-		upper = (double) __main_liste.Items.Count - 1; 
+		upper = __main_liste.Items.Count - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -769,7 +769,7 @@ namespace Dbasic {
 		 
 		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
-		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
+		rest = (entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
 		key = entry.Remove((int) Double.Parse(colon, cul), (int) Double.Parse(rest, cul));
 		 
@@ -787,8 +787,6 @@ namespace Dbasic {
 		entry = __main_arsort1[(int)(Double.Parse(found, cul) - 1)].ToString();
 		 
 		colon = entry.IndexOf(": ", 0).ToString(cul);
-		 
-		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
 		// Skips the key, the ':' and the following space. For "a: x" the colon is at 1, so 3
 		// characters are removed, leaving "x".
@@ -820,8 +818,6 @@ namespace Dbasic {
 		entry = __main_arsort1[(int)(Double.Parse(found, cul) - 1)].ToString();
 		 
 		colon = entry.IndexOf(": ", 0).ToString(cul);
-		 
-		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
 		secretPart = entry.Remove(0, (int)(Double.Parse(colon, cul) + 2));
 		 
@@ -961,7 +957,7 @@ namespace Dbasic {
 		
 		i = "0"; 
 		
-		upper = (double) __main_liste.Items.Count - 1; 
+		upper = __main_liste.Items.Count - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -973,7 +969,7 @@ namespace Dbasic {
 		 
 		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
-		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
+		rest = (entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
 		key = entry.Remove((int) Double.Parse(colon, cul), (int) Double.Parse(rest, cul));
 		 
@@ -1128,7 +1124,7 @@ namespace Dbasic {
 		 
 		i = "0"; 
 		
-		upper = (double) __main_liste.Items.Count - 1; 
+		upper = __main_liste.Items.Count - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -1140,7 +1136,7 @@ namespace Dbasic {
 		 
 		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
-		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
+		rest = (entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
 		key = entry.Remove((int) Double.Parse(colon, cul), (int) Double.Parse(rest, cul));
 		 
@@ -1209,7 +1205,7 @@ namespace Dbasic {
 		
 		i = "0"; 
 		 
-		upper = (double)((System.Array) var__main_names).GetLength(0) - 1; 
+		upper = ((System.Array) var__main_names).GetLength(0) - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -1279,7 +1275,7 @@ namespace Dbasic {
 		// The counter is kept as a decimal string and parsed with cul. It is shared with the
 		// password change in __main_button29_click, so failures in either place count toward the
 		// same limit of three.
-		var__main_kl = (( (double) Double.Parse(var__main_kl, cul) + (double) 1).ToString(cul)); 
+		var__main_kl = (Double.Parse(var__main_kl, cul) + 1).ToString(cul); 
 		
 		// The third failure closes the program. After the first failure kl is "1", and the message
 		// below reports 3 - 1 = 2 remaining attempts.
@@ -1299,7 +1295,7 @@ namespace Dbasic {
 		
 		__main_textgl.Focus(); 
 		
-		MessageBox.Show(("Пароль не верный! У вас осталось " + (((double)3) - (double) Double.Parse(var__main_kl, cul)).ToString(cul)) + " попытки.","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+		MessageBox.Show(("Пароль не верный! У вас осталось " + (3 - Double.Parse(var__main_kl, cul)).ToString(cul)) + " попытки.","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 		 
 		
 		if(LCompareEqual(var__main_kl, "3")) {
@@ -1332,7 +1328,7 @@ namespace Dbasic {
 		
 		i = "0"; 
 		
-		upper = (double)((System.Array) var__main_secret).GetLength(0) - 1; 
+		upper = ((System.Array) var__main_secret).GetLength(0) - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -1381,7 +1377,7 @@ namespace Dbasic {
 		
 		i = "0"; 
 		
-		upper = (double) __main_liste.Items.Count - 1; 
+		upper = __main_liste.Items.Count - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -1393,7 +1389,7 @@ namespace Dbasic {
 		 
 		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
-		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
+		rest = (entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
 		key = entry.Remove((int) Double.Parse(colon, cul), (int) Double.Parse(rest, cul));
 		 
@@ -1484,13 +1480,13 @@ namespace Dbasic {
 		
 		__main_arfile.Clear();
 		 
-		Other.FileSearch("__main_arfile", (b4pdir + "\\Groups\\" + var__main_url), "*.txt").ToString(cul);
+		Other.FileSearch("__main_arfile", (b4pdir + "\\Groups\\" + var__main_url), "*.txt");
 		
 		__main_arfile.Sort(Other.GetComparar(0));
 		 
 		i = "0"; 
 		
-		upper = (double) __main_arfile.Count - 1; 
+		upper = __main_arfile.Count - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -1561,7 +1557,7 @@ namespace Dbasic {
 		 
 		i = "0"; 
 		
-		upper = (double)((System.Array) var__main_em).GetLength(0) - 2; 
+		upper = ((System.Array) var__main_em).GetLength(0) - 2; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -1578,7 +1574,7 @@ namespace Dbasic {
 		
 		i = "0"; 
 		
-		upper = (double) __main_arsort1.Count - 1; 
+		upper = __main_arsort1.Count - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -1591,7 +1587,7 @@ namespace Dbasic {
 		 
 		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
-		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
+		rest = (entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
 		__main_liste.Items.Add(entry.Remove((int) Double.Parse(colon, cul), (int) Double.Parse(rest, cul)));
 		 
@@ -1717,7 +1713,7 @@ namespace Dbasic {
 		
 		i = "0"; 
 		
-		upper = (double) __main_liste.Items.Count - 1; 
+		upper = __main_liste.Items.Count - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -1729,7 +1725,7 @@ namespace Dbasic {
 		 
 		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
-		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
+		rest = (entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
 		key = entry.Remove((int) Double.Parse(colon, cul), (int) Double.Parse(rest, cul));
 		 
@@ -1748,8 +1744,6 @@ namespace Dbasic {
 		 
 		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
-		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
-		 
 		secretPart = entry.Remove(0, (int)(Double.Parse(colon, cul) + 2));
 		 
 		MessageBox.Show(("Email: " + __main_liste.Items[__main_liste.SelectedIndex].ToString() + "\r\nПароль: " + secretPart),"", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1); }
@@ -1760,8 +1754,6 @@ namespace Dbasic {
 		entry = __main_arsort1[(int)(Double.Parse(found, cul) - 1)].ToString();
 		 
 		colon = entry.IndexOf(": ", 0).ToString(cul);
-		 
-		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
 		secretPart = entry.Remove(0, (int)(Double.Parse(colon, cul) + 2));
 		 
@@ -1788,7 +1780,7 @@ namespace Dbasic {
 		
 		i = "0"; 
 		 
-		upper = (double)((System.Array) var__main_names).GetLength(0) - 1; 
+		upper = ((System.Array) var__main_names).GetLength(0) - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -1821,11 +1813,11 @@ namespace Dbasic {
 		
 		oldPass = var__main_pass; 
 		
-		Other.FileSearch("__main_arizm", (b4pdir + "\\Groups\\email\\"), "*.txt").ToString(cul);
+		Other.FileSearch("__main_arizm", (b4pdir + "\\Groups\\email\\"), "*.txt");
 		
 		i = "0"; 
 		
-		upper = (double) __main_arizm.Count - 1; 
+		upper = __main_arizm.Count - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -1869,11 +1861,11 @@ namespace Dbasic {
 		 
 		__main_arizm.Clear();
 		
-		Other.FileSearch("__main_arizm", (b4pdir + "\\Groups\\url\\"), "*.txt").ToString(cul);
+		Other.FileSearch("__main_arizm", (b4pdir + "\\Groups\\url\\"), "*.txt");
 		
 		i = "0"; 
 		
-		upper = (double) __main_arizm.Count - 1; 
+		upper = __main_arizm.Count - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -1926,7 +1918,7 @@ namespace Dbasic {
 		
 		// This is the same shared counter as at login, so the program closes on the third failure
 		// across both.
-		var__main_kl = (( (double) Double.Parse(var__main_kl, cul) + (double) 1).ToString(cul)); 
+		var__main_kl = (Double.Parse(var__main_kl, cul) + 1).ToString(cul); 
 		
 		if(LCompareEqual(var__main_kl, "3")) {
 		
@@ -1946,7 +1938,7 @@ namespace Dbasic {
 		
 		__main_textpar1.Focus(); 
 		
-		MessageBox.Show(("Пароль не верный! У вас осталось " + (((double)3) - (double) Double.Parse(var__main_kl, cul)).ToString(cul)) + " попытки.","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+		MessageBox.Show(("Пароль не верный! У вас осталось " + (3 - Double.Parse(var__main_kl, cul)).ToString(cul)) + " попытки.","Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 		 
 		
 		if(LCompareEqual(var__main_kl, "3")) {
@@ -2028,7 +2020,7 @@ namespace Dbasic {
 		
 		i = "0"; 
 		
-		upper = (double) __main_liste.Items.Count - 1; 
+		upper = __main_liste.Items.Count - 1; 
 		
 		pos = Double.Parse(i, cul); 
 		
@@ -2040,7 +2032,7 @@ namespace Dbasic {
 		 
 		colon = entry.IndexOf(": ", 0).ToString(cul);
 		 
-		rest = ((double) entry.Length - Double.Parse(colon, cul)).ToString(cul);
+		rest = (entry.Length - Double.Parse(colon, cul)).ToString(cul);
 		 
 		key = entry.Remove((int) Double.Parse(colon, cul), (int) Double.Parse(rest, cul));
 		 
