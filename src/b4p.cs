@@ -189,13 +189,13 @@ namespace Dbasic {
 					if (System.Environment.OSVersion.Platform != PlatformID.WinCE)
 						cPPC = "false";
 				};
- 				// room for manual ovrride
+ 				// room for manual override
 		var__main_args = args;
 		autoScale = true;
 		initialize();
 		_globals();
 		__main_app_start();
-		// room for manual ovrride
+		// room for manual override
 			if (shownForm != null)
 			{
 				Application.Run(shownForm);
@@ -225,19 +225,19 @@ namespace Dbasic {
 				return true;
 			return lSide == rSide;
 		}
-		// end of ComperaEqual
+		// end of CompareEqual
 		public bool LCompareEqual(string lSide, string rSide) {
 			if ((lSide == "") && (rSide == "0"))
 				return true;
 			return lSide == rSide;
 		}
-		// end of LComperaEqual
+		// end of LCompareEqual
 		public bool RCompareEqual(string lSide, string rSide) {
 			if ((lSide == "0") && (rSide == ""))
 				return true;
 			return lSide == rSide;
 		}
-		// end of RComperaEqual
+		// end of RCompareEqual
 		public bool ShowError(Exception ex, string subName)
 		{
 			Cursor.Current = Cursors.Default;
@@ -1180,7 +1180,7 @@ namespace Dbasic {
 		catch(Exception e) { ShowError(e, "__main_button9_click"); return(""); }
 		}
 	/// <summary>
-	/// "url" selects the URL folder and the site, login and password record layout.
+	/// "url" selects the folder Groups\url and the site, login and password record layout.
 	/// </summary>
 	private string __main_button1_click() { try { 
 		var__main_url = "url";
@@ -1505,7 +1505,7 @@ namespace Dbasic {
 		catch(Exception e) { ShowError(e, "__main_load1"); return(""); }
 		}
 	/// <summary>
-	/// "email" selects the Email folder and the login and password record layout.
+	/// "email" selects the folder Groups\email and the login and password record layout.
 	/// </summary>
 	private string __main_button2_click() { try { 
 		var__main_url = "email";
@@ -1766,7 +1766,7 @@ namespace Dbasic {
 		}
 	/// <summary>
 	/// Changes the master password. textpar1 must be the current password, checked the same way as
-	/// at login. textpar2 becomes the new one, and every group file under Email and URL is
+	/// at login. textpar2 becomes the new one, and every group file under email and url is
 	/// rewritten with it.
 	/// </summary>
 	private string __main_button29_click() { string i = "", name = "", line = "", content = "", encrypted = "", oldPass = ""; double upper, pos; try { 
